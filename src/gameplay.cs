@@ -46,6 +46,8 @@ public class gameplay : MonoBehaviour {
 		pause = 0;
         win = 0;
         score = 0;
+        playertime = 200;
+        opptime = 200;
         GetComponent<RCCCarControllerV2>().useAccelerometerForSteer = true;
     }
 	

@@ -128,6 +128,12 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void RaceAfterAWinIsJudgedOnItsOwnTimes () {
+		string[] shows = Shows(Run([.. toRace12, "enter player finish", "wait 0.02", "press onrestart", "wait 14", "enter opponent finish", "wait 0.02", "show"]));
+		Assert.Contains("wonpanel [Untagged] off (0, 0, 0) (0, 0, 0, 1)\nlosepanel [Untagged] on", shows[1]);
+	}
+
+	[Fact]
 	public void PauseMenuFreezesAndResumesTheRaceAndLeavesIt () {
 		string[] shows = Shows(Run([.. toRace12, "press onpause", "show", "press onresume", "show", "press onrestart", "wait 1", "press onmenu"]));
 		Assert.EndsWith("StartApp ad shown\n", shows[0]);
