@@ -6,4 +6,5 @@ public class RCCCarControllerV2 : MonoBehaviour {
 	public Texture2D steeringWheelTexture;
 	public bool canControl;
 	public bool useAccelerometerForSteer;
+	public bool steeringWheelControl;
 }

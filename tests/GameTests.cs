@@ -68,8 +68,10 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void ControlChoiceLoadsTheLevelMenu () {
-		Assert.EndsWith("scene 04\nAdMob native banner small 280x80 TOP_RIGHT\nAdMob native banner small 280x80 TOP_LEFT\nscene 05\n", Run([.. toControls, "press tilt"]));
+	public void ControlChoiceLoadsTheLevelMenuAndSetsThePlayersSteering () {
+		string output = Run([.. toControls, "press steering", "wait 1", "tap 0.25 0.85", "wait 5", "wait 1", "show"]);
+		Assert.Contains("scene 04\nAdMob native banner small 280x80 TOP_RIGHT\nAdMob native banner small 280x80 TOP_LEFT\nscene 05\n", output);
+		Assert.Contains("player [player] on (0, 0, 0) (0, 0, 0, 1)\n  RCCCarControllerV2 steeringWheelTexture=UnityEngine.Texture2D canControl=False useAccelerometerForSteer=False steeringWheelControl=True\n", output);
 	}
 
 	[Fact]
