@@ -6,7 +6,7 @@ using System.Linq;
 using UnityEngine;
 
 public static class Program {
-	public static readonly string[] buildSettings = { "loading", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "01", "02", "03", "04", "05" };
+	static readonly string[] buildSettings = { "loading", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "01", "02", "03", "04", "05" };
 
 	static readonly Dictionary<string, int> arguments = new Dictionary<string, int> {
 		{ "wait", 1 }, { "press", 1 }, { "tap", 2 }, { "enter", 2 }, { "turn", 5 }, { "show", 0 } };
