@@ -8,6 +8,9 @@ using UnityEngine;
 public static class Program {
 	static readonly string[] buildSettings = { "loading", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "01", "02", "03", "04", "05" };
 
+	/// The blank art of the menus: 26 styles named by their index.
+	static readonly GUISkin skin = new GUISkin { customStyles = Enumerable.Range(0, 26).Select(i => new GUIStyle { name = i.ToString() }).ToArray() };
+
 	static readonly Dictionary<string, int> arguments = new Dictionary<string, int> {
 		{ "wait", 1 }, { "press", 1 }, { "tap", 2 }, { "enter", 2 }, { "turn", 5 }, { "show", 0 } };
 
@@ -51,7 +54,6 @@ public static class Program {
 	}
 
 	static void Build (string scene) {
-		GUISkin skin = new GUISkin { customStyles = Enumerable.Range(0, 26).Select(i => new GUIStyle { name = i.ToString() }).ToArray() };
 		switch (scene) {
 		case "loading":
 			new GameObject("loading").AddComponent<LoadingAd>();
