@@ -24,7 +24,7 @@ public class gameplay : MonoBehaviour {
     Texture2D steering;
     int level;
     int advar;
-    bool once;
+    static bool once;
     bool canvasbool;
 	// Use this for initialization
 	void Start () {
@@ -95,7 +95,7 @@ public class gameplay : MonoBehaviour {
                 }
                     LoadingAd.advar = 0;
                     wonpanel.SetActive(true);
-                // once keeps the ad requests to a single pass.
+                // once is static, so only the first of the two cars makes the ad requests.
                 if (!once)
                 {
 
