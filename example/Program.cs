@@ -131,7 +131,7 @@ public static class Program {
 		ship.water1 = new GameObject("water");
 		ship.land = new GameObject("land");
 		GameObject tyre = new GameObject("tyre");
-		new GameObject("wheel").AddComponent<PARENTtYRE>().tyre = tyre;
+		new GameObject("wheel").AddComponent<PARENTTYRE>().tyre = tyre;
 		new GameObject("ads").AddComponent<removeAdss>();
 	}
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class PARENTtYRE : MonoBehaviour {
+public class PARENTTYRE : MonoBehaviour {
 
 	public GameObject tyre;
 	// Use this for initialization
