@@ -6,13 +6,13 @@ public class controls : MonoBehaviour {
 	/// 0 means none chosen, then 1 tilt, 2 steering, 3 touch; static, so it survives loading scene
 	/// "05".
 	/// </summary>
-	public static int t;
+	public static int choice;
 
 
 	// Use this for initialization
 	void Start () {
 		// Reset each time this menu starts, before a new choice is made.
-		t = 0;
+		choice = 0;
 	}
 	
 	// Update is called once per frame
@@ -22,18 +22,18 @@ public class controls : MonoBehaviour {
 
 	public void tilt()
 	{
-		t = 1;
+		choice = 1;
 		SceneManager.LoadScene ("05");
 
 	}
 	public void steering()
 	{
-		t = 2;
+		choice = 2;
 		SceneManager.LoadScene ("05");
 	}
 	public void touch()
 	{
-		t = 3;
+		choice = 3;
 		SceneManager.LoadScene ("05");
 	}
 }

@@ -48,8 +48,8 @@ public class gameplay : MonoBehaviour {
         score = 0;
         playertime = 200;
         opptime = 200;
-        GetComponent<RCCCarControllerV2>().useAccelerometerForSteer = controls.t <= 1;
-        GetComponent<RCCCarControllerV2>().steeringWheelControl = controls.t == 2;
+        GetComponent<RCCCarControllerV2>().useAccelerometerForSteer = controls.choice <= 1;
+        GetComponent<RCCCarControllerV2>().steeringWheelControl = controls.choice == 2;
     }
 	
 	// Update is called once per frame
