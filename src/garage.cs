@@ -3,10 +3,10 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Car selection carousel. a to d are the four cars, and e is only scratch storage whose position
-/// is overwritten on every swap. x is the index of the car on show, 0 to 3.
+/// is overwritten on every swap. index is the car on show, 0 to 3.
 /// </summary>
 public class garage : MonoBehaviour {
-	public static int x=0;
+	public static int index=0;
 	public Transform a;
 	public Transform b;
 	public Transform c;
@@ -15,8 +15,8 @@ public class garage : MonoBehaviour {
 	public GUISkin guisk;
 	// Use this for initialization
 	void Start () {
-		// x is static, so it is reset to match the freshly loaded car positions.
-		x = 0;
+		// index is static, so it is reset to match the freshly loaded car positions.
+		index = 0;
 	}
 	
 	// Update is called once per frame
@@ -25,42 +25,42 @@ public class garage : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each step swaps one neighbouring pair (a-b, b-c, c-d, then d-a) and advances x, wrapping 3
+	/// Each step swaps one neighbouring pair (a-b, b-c, c-d, then d-a) and advances index, wrapping 3
 	/// back to 0.
 	/// </summary>
 	public void next()
 	{
-		if (x==0)
+		if (index==0)
 		{
 			e.position = b.position;
 			b.position = a.position;
 			a.position = e.position;
-			x++;
+			index++;
 		}
-		else if (x==1)
+		else if (index==1)
 		{
 			e.position = c.position;
 			c.position = b.position;
 			b.position = e.position;
-			x++;
+			index++;
 		}
-		else if (x==2)
+		else if (index==2)
 		{
 			e.position = d.position;
 			d.position = c.position;
 			c.position = e.position;
-			x++;
+			index++;
 		}
-		else if (x==3)
+		else if (index==3)
 		{
 			e.position = a.position;
 			a.position = d.position;
 			d.position = e.position;
-			x++;
+			index++;
 		}
-		if (x==4)
+		if (index==4)
 		{
-			x=0;
+			index=0;
 		}
 
 	}
@@ -71,41 +71,41 @@ public class garage : MonoBehaviour {
 	
 	/// <summary>
 	/// Undoes the swap next() made to reach the current index, so next followed by previous puts
-	/// every car back. x wraps from 0 to 3.
+	/// every car back. index wraps from 0 to 3.
 	/// </summary>
 	public void previous()
 	{
-		if (x==0)
+		if (index==0)
 		{
 			e.position = a.position;
 			a.position = d.position;
 			d.position = e.position;
-			x--;
+			index--;
 		}
-		else if (x==1)
+		else if (index==1)
 		{
 			e.position = b.position;
 			b.position = a.position;
 			a.position = e.position;
-			x--;
+			index--;
 		}
-		else if (x==2)
+		else if (index==2)
 		{
 			e.position = c.position;
 			c.position = b.position;
 			b.position = e.position;
-			x--;
+			index--;
 		}
-		else if (x==3)
+		else if (index==3)
 		{
 			e.position = d.position;
 			d.position = c.position;
 			c.position = e.position;
-			x--;
+			index--;
 		}
-		if (x==-1)
+		if (index==-1)
 		{
-			x=3;
+			index=3;
 		}
 	}
 			void OnGUI()
@@ -118,15 +118,15 @@ public class garage : MonoBehaviour {
 			}
 		}
 
-		// Index x maps to car id x+1. Cars 2, 3 and 4 need "levels" of at least 1, 4 and 8. A
+		// index maps to car id index+1. Cars 2, 3 and 4 need "levels" of at least 1, 4 and 8. A
 		// locked car sets car to 0, which stops the button above from loading the next scene, and
 		// draws its lock label.
-		if (x==0)
+		if (index==0)
 		{
 			guiscript.car = 1;
 		}
 
-		else if (x==1)
+		else if (index==1)
 		{
 			if (PlayerPrefs.GetInt("levels")>=1)
 			{
@@ -139,7 +139,7 @@ public class garage : MonoBehaviour {
 			}
 		}
 
-		else if (x==2)
+		else if (index==2)
 		{
 			if (PlayerPrefs.GetInt("levels")>=4)
 			{
@@ -152,7 +152,7 @@ public class garage : MonoBehaviour {
 			}
 		}
 
-		else if (x==3)
+		else if (index==3)
 		{
 			if (PlayerPrefs.GetInt("levels")>=8)
 			{

@@ -11,8 +11,8 @@ public class guiscript : MonoBehaviour {
 			void Start () {
             // These indices are static and keep their values across scene loads. A leftover level
             // above 0 would make the level menu start loading at once.
-            garage.x = 0;
-            oppgarage.y = 0;
+            garage.index = 0;
+            oppgarage.index = 0;
             levels.level = 0;
 
         admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280, 80), admob.AdPosition.TOP_RIGHT,

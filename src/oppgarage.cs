@@ -1,11 +1,11 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 /// <summary>
-/// Opponent carousel using the same swap scheme as garage, with y as the index 0 to 3. y is reset
+/// Opponent carousel using the same swap scheme as garage, with index 0 to 3. index is reset
 /// by guiscript.Start, not here.
 /// </summary>
 public class oppgarage : MonoBehaviour {
-	public static int y=0;
+	public static int index=0;
 	public Transform a;
 	public Transform b;
 	public Transform c;
@@ -28,81 +28,81 @@ public class oppgarage : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Swaps one neighbouring pair per step and advances y, wrapping 3 back to 0.
+	/// Swaps one neighbouring pair per step and advances index, wrapping 3 back to 0.
 	/// </summary>
 	public void next()
 	{
-		if (y==0)
+		if (index==0)
 		{
 			e.position = b.position;
 			b.position = a.position;
 			a.position = e.position;
-			y++;
+			index++;
 		}
-		else if (y==1)
+		else if (index==1)
 		{
 			e.position = c.position;
 			c.position = b.position;
 			b.position = e.position;
-			y++;
+			index++;
 		}
-		else if (y==2)
+		else if (index==2)
 		{
 			e.position = d.position;
 			d.position = c.position;
 			c.position = e.position;
-			y++;
+			index++;
 		}
-		else if (y==3)
+		else if (index==3)
 		{
 			e.position = a.position;
 			a.position = d.position;
 			d.position = e.position;
-			y++;
+			index++;
 		}
-		if (y==4)
+		if (index==4)
 		{
-			y=0;
+			index=0;
 		}
 		
 	}
 	
 	/// <summary>
-	/// Reverses the swap next() made to reach the current index. y wraps from 0 to 3.
+	/// Reverses the swap next() made to reach the current index. index wraps from 0 to 3.
 	/// </summary>
 	public void previous()
 	{
-		if (y==0)
+		if (index==0)
 		{
 			e.position = a.position;
 			a.position = d.position;
 			d.position = e.position;
-			y--;
+			index--;
 		}
-		else if (y==1)
+		else if (index==1)
 		{
 			e.position = b.position;
 			b.position = a.position;
 			a.position = e.position;
-			y--;
+			index--;
 		}
-		else if (y==2)
+		else if (index==2)
 		{
 			e.position = c.position;
 			c.position = b.position;
 			b.position = e.position;
-			y--;
+			index--;
 		}
-		else if (y==3)
+		else if (index==3)
 		{
 			e.position = d.position;
 			d.position = c.position;
 			c.position = e.position;
-			y--;
+			index--;
 		}
-		if (y==-1)
+		if (index==-1)
 		{
-			y=3;
+			index=3;
 		}
 	}
 	void OnGUI()
@@ -110,23 +110,23 @@ public class oppgarage : MonoBehaviour {
 		if (GUI.Button(new Rect(Screen.width * 0.2f, Screen.height * 0f, Screen.width * 0.6f, Screen.height * 0.76f), string.Empty, guisk.customStyles[22]))
 		{
 
-			// Every opponent is selectable with no unlock check. The id is y+1.
-			if (y==0)
+			// Every opponent is selectable with no unlock check. The id is index+1.
+			if (index==0)
 			{
 				guiscript.oppcar = 1;
 			}
 			
-			else if (y==1)
+			else if (index==1)
 			{
 				guiscript.oppcar = 2;
 			}
 			
-			else if (y==2)
+			else if (index==2)
 			{
 				guiscript.oppcar = 3;
 			}
 			
-			else if (y==3)
+			else if (index==3)
 			{
 				guiscript.oppcar = 4;
 			}
